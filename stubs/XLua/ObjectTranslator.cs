@@ -220,7 +220,7 @@ namespace XLua
             try
             {
                 Delegate d = (Delegate)translator.FastGetCSObj(L, 1);
-                var parameters = d.Method.GetParameters();
+                var parameters = d.GetType().GetMethod("Invoke").GetParameters();
                 object[] args = new object[parameters.Length];
                 for (int i = 0; i < args.Length; i++)
                 {
