@@ -60,7 +60,7 @@ return helpers";
 
         readonly KLua lua;
         public readonly IntPtr L;
-        public readonly ObjectTranslator translator;
+        readonly ObjectTranslator translator;
 
         public LuaEnv()
         {
