@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Net.Http;
@@ -33,16 +34,23 @@ namespace GameChannel
         string gamePackagePath;
         long gameLength;
 
-        // The value of key in the settings file, settings.txt in the streaming assets: one
-        // key=value a line.
-        public static string GetSetting(string key)
+        // The settings file, settings.txt in the streaming assets: one key=value a line; the
+        // first line of a key counts.
+        static Dictionary<string, string> ReadSettings()
         {
+            Dictionary<string, string> settings = new Dictionary<string, string>();
             foreach (string line in File.ReadAllLines(Path.Combine(Application.streamingAssetsPath, "settings.txt")))
             {
                 int eq = line.IndexOf('=');
-                if (eq > 0 && line.Substring(0, eq).Trim() == key) return line.Substring(eq + 1).Trim();
+                if (eq > 0) settings.TryAdd(line.Substring(0, eq).Trim(), line.Substring(eq + 1).Trim());
             }
-            return null;
+            return settings;
+        }
+
+        // The value of key in the settings file; null when it has none.
+        public static string GetSetting(string key)
+        {
+            return ReadSettings().GetValueOrDefault(key);
         }
 
         public void Awake()
@@ -52,11 +60,12 @@ namespace GameChannel
 
         public void Init()
         {
-            channelName = GetSetting("channelName");
-            appVersion = GetSetting("appVersion");
-            resVersion = GetSetting("resVersion");
-            noticeVersion = GetSetting("noticeVersion");
-            isAuditState = GetSetting("isAuditState") == "true";
+            Dictionary<string, string> settings = ReadSettings();
+            channelName = settings.GetValueOrDefault("channelName");
+            appVersion = settings.GetValueOrDefault("appVersion");
+            resVersion = settings.GetValueOrDefault("resVersion");
+            noticeVersion = settings.GetValueOrDefault("noticeVersion");
+            isAuditState = settings.GetValueOrDefault("isAuditState") == "true";
             channel = CreateChannel(channelName);
         }
 
