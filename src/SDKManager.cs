@@ -99,15 +99,15 @@ public class SDKManager : MonoBehaviour
         StartCoroutine(Download(DownLoadUrl, bytes => activity.Call("InstallApk", Save(fileName, bytes))));
     }
 
-    // Fetches url over HTTP and hands its bytes to done on the script's thread; a failure is
-    // logged and done is not called.
+    // Fetches url over HTTP and hands its bytes to done on the script's thread; a failure or a
+    // timeout is logged and done is not called.
     IEnumerator Download(string url, Action<byte[]> done)
     {
         Task<byte[]> get = http.GetByteArrayAsync(url);
         while (!get.IsCompleted) yield return null;
-        if (get.IsFaulted)
+        if (!get.IsCompletedSuccessfully)
         {
-            Debug.Log("download of " + url + " failed: " + get.Exception.InnerException.Message);
+            Debug.Log("download of " + url + " failed: " + (get.IsCanceled ? "timed out" : get.Exception.InnerException.Message));
         }
         else if (done != null)
         {

@@ -1,4 +1,6 @@
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -79,5 +81,18 @@ public class ChannelManagerTests : LuaTest
             assert(done == 'fail')
             channel:StartDownLoadGame('{Server}broken.zip')");
         Run("channel:InstallGame(function() installed = true end, function() installed = false end) assert(installed == false)");
+
+        // A server that never answers: once the client times out, both downloads fail.
+        TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+        silent.Start();
+        string url = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/";
+        Run($@"
+            done = nil
+            channel:StartDownLoadGame('{url}game.zip', function() done = 'ok' end, function() done = 'fail' end,
+                function(fraction, error) failure = error end)
+            sdk:GetWebImg('{url}image.png', function() image = true end)");
+        silent.Stop();
+        Run("assert(done == 'fail' and failure == 'timed out' and image == nil)");
+        Assert.Contains("image.png failed: timed out", Output);
     }
 }

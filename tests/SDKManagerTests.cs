@@ -105,7 +105,7 @@ public class SDKManagerTests : LuaTest
             assert(sdk:getBatteryLevel() == 42 and sdk:getBatteryCharging() == 1 and sdk:getNetworkState() == 2)
             assert(sdk:GetIMEI() == '860000000000001')
             assert(sdk:GetLocationInfo() == '23.1,113.3' and sdk.gpsdata == '23.1,113.3')
-            assert(sdk:GetPlatformType() == 0)
+            assert(sdk:GetPlatformType() == 11)
             stamp = sdk:getTimeStamp()
             sdk:CopyToClipboard('room 1234')
             sdk:PlatformLog('hello')

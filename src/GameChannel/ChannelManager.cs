@@ -137,9 +137,9 @@ namespace GameChannel
         {
             Task<HttpResponseMessage> get = http.GetAsync(url, HttpCompletionOption.ResponseHeadersRead);
             while (!get.IsCompleted) yield return null;
-            if (get.IsFaulted || !get.Result.IsSuccessStatusCode)
+            if (!get.IsCompletedSuccessfully || !get.Result.IsSuccessStatusCode)
             {
-                DownLoadGameProgress(0, get.IsFaulted ? get.Exception.InnerException.Message : get.Result.ReasonPhrase);
+                DownLoadGameProgress(0, get.IsCompletedSuccessfully ? get.Result.ReasonPhrase : get.IsCanceled ? "timed out" : get.Exception.InnerException.Message);
                 DownLoadGameEnd(false);
                 yield break;
             }

@@ -7,7 +7,7 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        Android,
+        Android = 11,
     }
 
     public static class Application
