@@ -268,12 +268,12 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
-                int num = XLua.LuaDLL.Lua.lua_gettop(L);
+                int paramCount = XLua.LuaDLL.Lua.lua_gettop(L);
                 // Overloads are picked by stack size, which counts self in slot 1, so six slots
                 // mean five script arguments. Branches go from the longest list down, and each
                 // checks the type of every slot it reads. The url in slot 2 may be a string or
                 // nil.
-                if (num == 6 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING) && objectTranslator.Assignable<Action>(L, 3) && objectTranslator.Assignable<Action>(L, 4) && objectTranslator.Assignable<Action<float, string>>(L, 5) && (XLua.LuaDLL.Lua.lua_isnil(L, 6) || XLua.LuaDLL.Lua.lua_type(L, 6) == XLua.LuaTypes.LUA_TSTRING))
+                if (paramCount == 6 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING) && objectTranslator.Assignable<Action>(L, 3) && objectTranslator.Assignable<Action>(L, 4) && objectTranslator.Assignable<Action<float, string>>(L, 5) && (XLua.LuaDLL.Lua.lua_isnil(L, 6) || XLua.LuaDLL.Lua.lua_type(L, 6) == XLua.LuaTypes.LUA_TSTRING))
                 {
                     string url = XLua.LuaDLL.Lua.lua_tostring(L, 2);
                     Action succeed = objectTranslator.GetDelegate<Action>(L, 3);
@@ -285,34 +285,34 @@ namespace XLua.CSObjectWrap
                     channelManager.StartDownLoadGame(url, succeed, fail, progress, savePath);
                     result = 0;
                 }
-                else if (num == 5 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING) && objectTranslator.Assignable<Action>(L, 3) && objectTranslator.Assignable<Action>(L, 4) && objectTranslator.Assignable<Action<float, string>>(L, 5))
+                else if (paramCount == 5 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING) && objectTranslator.Assignable<Action>(L, 3) && objectTranslator.Assignable<Action>(L, 4) && objectTranslator.Assignable<Action<float, string>>(L, 5))
                 {
-                    string url2 = XLua.LuaDLL.Lua.lua_tostring(L, 2);
-                    Action succeed2 = objectTranslator.GetDelegate<Action>(L, 3);
-                    Action fail2 = objectTranslator.GetDelegate<Action>(L, 4);
-                    Action<float, string> progress2 = objectTranslator.GetDelegate<Action<float, string>>(L, 5);
-                    channelManager.StartDownLoadGame(url2, succeed2, fail2, progress2, null);
+                    string url = XLua.LuaDLL.Lua.lua_tostring(L, 2);
+                    Action succeed = objectTranslator.GetDelegate<Action>(L, 3);
+                    Action fail = objectTranslator.GetDelegate<Action>(L, 4);
+                    Action<float, string> progress = objectTranslator.GetDelegate<Action<float, string>>(L, 5);
+                    channelManager.StartDownLoadGame(url, succeed, fail, progress, null);
                     result = 0;
                 }
-                else if (num == 4 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING) && objectTranslator.Assignable<Action>(L, 3) && objectTranslator.Assignable<Action>(L, 4))
+                else if (paramCount == 4 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING) && objectTranslator.Assignable<Action>(L, 3) && objectTranslator.Assignable<Action>(L, 4))
                 {
-                    string url3 = XLua.LuaDLL.Lua.lua_tostring(L, 2);
-                    Action succeed3 = objectTranslator.GetDelegate<Action>(L, 3);
-                    Action fail3 = objectTranslator.GetDelegate<Action>(L, 4);
-                    channelManager.StartDownLoadGame(url3, succeed3, fail3, null, null);
+                    string url = XLua.LuaDLL.Lua.lua_tostring(L, 2);
+                    Action succeed = objectTranslator.GetDelegate<Action>(L, 3);
+                    Action fail = objectTranslator.GetDelegate<Action>(L, 4);
+                    channelManager.StartDownLoadGame(url, succeed, fail, null, null);
                     result = 0;
                 }
-                else if (num == 3 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING) && objectTranslator.Assignable<Action>(L, 3))
+                else if (paramCount == 3 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING) && objectTranslator.Assignable<Action>(L, 3))
                 {
-                    string url4 = XLua.LuaDLL.Lua.lua_tostring(L, 2);
-                    Action succeed4 = objectTranslator.GetDelegate<Action>(L, 3);
-                    channelManager.StartDownLoadGame(url4, succeed4, null, null, null);
+                    string url = XLua.LuaDLL.Lua.lua_tostring(L, 2);
+                    Action succeed = objectTranslator.GetDelegate<Action>(L, 3);
+                    channelManager.StartDownLoadGame(url, succeed, null, null, null);
                     result = 0;
                 }
-                else if (num == 2 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING))
+                else if (paramCount == 2 && (XLua.LuaDLL.Lua.lua_isnil(L, 2) || XLua.LuaDLL.Lua.lua_type(L, 2) == XLua.LuaTypes.LUA_TSTRING))
                 {
-                    string url5 = XLua.LuaDLL.Lua.lua_tostring(L, 2);
-                    channelManager.StartDownLoadGame(url5, null, null, null, null);
+                    string url = XLua.LuaDLL.Lua.lua_tostring(L, 2);
+                    channelManager.StartDownLoadGame(url, null, null, null, null);
                     result = 0;
                 }
                 else
@@ -419,20 +419,20 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
-                int num = XLua.LuaDLL.Lua.lua_gettop(L);
+                int paramCount = XLua.LuaDLL.Lua.lua_gettop(L);
                 // Three slots mean a callback plus extraInfo, and extraInfo may be a string or
                 // nil.
-                if (num == 3 && objectTranslator.Assignable<Action<int, string, string>>(L, 2) && (XLua.LuaDLL.Lua.lua_isnil(L, 3) || XLua.LuaDLL.Lua.lua_type(L, 3) == XLua.LuaTypes.LUA_TSTRING))
+                if (paramCount == 3 && objectTranslator.Assignable<Action<int, string, string>>(L, 2) && (XLua.LuaDLL.Lua.lua_isnil(L, 3) || XLua.LuaDLL.Lua.lua_type(L, 3) == XLua.LuaTypes.LUA_TSTRING))
                 {
                     Action<int, string, string> loginAction = objectTranslator.GetDelegate<Action<int, string, string>>(L, 2);
                     string extraInfo = XLua.LuaDLL.Lua.lua_tostring(L, 3);
                     channelManager.Login(loginAction, extraInfo);
                     result = 0;
                 }
-                else if (num == 2 && objectTranslator.Assignable<Action<int, string, string>>(L, 2))
+                else if (paramCount == 2 && objectTranslator.Assignable<Action<int, string, string>>(L, 2))
                 {
-                    Action<int, string, string> loginAction2 = objectTranslator.GetDelegate<Action<int, string, string>>(L, 2);
-                    channelManager.Login(loginAction2, string.Empty);
+                    Action<int, string, string> loginAction = objectTranslator.GetDelegate<Action<int, string, string>>(L, 2);
+                    channelManager.Login(loginAction, string.Empty);
                     result = 0;
                 }
                 else
