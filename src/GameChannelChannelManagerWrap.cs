@@ -148,8 +148,8 @@ namespace XLua.CSObjectWrap
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
                 // Slot 2 is fetched as a Transform. If the fetched object is of another type, the
                 // cast throws and so raises a Lua error.
-                UnityEngine.Transform transorm = (UnityEngine.Transform)objectTranslator.GetObject(L, 2, typeof(UnityEngine.Transform));
-                channelManager.LoadLogo(transorm);
+                UnityEngine.Transform transform = (UnityEngine.Transform)objectTranslator.GetObject(L, 2, typeof(UnityEngine.Transform));
+                channelManager.LoadLogo(transform);
                 result = 0;
             }
             catch (Exception ex)

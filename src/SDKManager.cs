@@ -147,11 +147,11 @@ public class SDKManager : MonoBehaviour
     }
 
     // Captures the rectangle of the screen whose top left corner is LeftTop.
-    public void Texture_Screenshot(Vector2 LeftTop, Vector2 WigHig, WeChatTexScreenShotDelegate callback)
+    public void Texture_Screenshot(Vector2 LeftTop, Vector2 WidthHeight, WeChatTexScreenShotDelegate callback)
     {
         WeChatTexScreenShotCallBack = callback;
-        shotTexture = new Texture2D((int)WigHig.x, (int)WigHig.y);
-        shotTexture.ReadPixels(new Rect(LeftTop.x, Screen.height - LeftTop.y - WigHig.y, WigHig.x, WigHig.y), 0, 0);
+        shotTexture = new Texture2D((int)WidthHeight.x, (int)WidthHeight.y);
+        shotTexture.ReadPixels(new Rect(LeftTop.x, Screen.height - LeftTop.y - WidthHeight.y, WidthHeight.x, WidthHeight.y), 0, 0);
         if (WeChatTexScreenShotCallBack != null) WeChatTexScreenShotCallBack(shotTexture);
     }
 
@@ -160,9 +160,9 @@ public class SDKManager : MonoBehaviour
         return Convert.ToBase64String(shotTexture.EncodeToPNG());
     }
 
-    public string Texture_FixedToBase64(string tmp)
+    public string Texture_FixedToBase64(string filePath)
     {
-        return Convert.ToBase64String(File.ReadAllBytes(tmp));
+        return Convert.ToBase64String(File.ReadAllBytes(filePath));
     }
 
     public void Texture_ShotDelete()

@@ -313,9 +313,9 @@ namespace XLua.CSObjectWrap
             
             
                 {
-                    string tmp = LuaAPI.lua_tostring(L, 2);
+                    string filePath = LuaAPI.lua_tostring(L, 2);
                     
-                        string gen_ret = gen_to_be_invoked.Texture_FixedToBase64( tmp );
+                        string gen_ret = gen_to_be_invoked.Texture_FixedToBase64( filePath );
                         // A null result reaches the script as nil.
                         LuaAPI.lua_pushstring(L, gen_ret);
                     
@@ -727,12 +727,12 @@ namespace XLua.CSObjectWrap
                     // above. The two Vector2 values come from the script values at 2 and 3, and
                     // the callback from 4.
                     UnityEngine.Vector2 LeftTop;translator.Get(L, 2, out LeftTop);
-                    UnityEngine.Vector2 WigHig;translator.Get(L, 3, out WigHig);
+                    UnityEngine.Vector2 WidthHeight;translator.Get(L, 3, out WidthHeight);
                     // The callback must fit SDKManager.WeChatTexScreenShotDelegate, not the
                     // Action<string> used by the share wrappers.
                     SDKManager.WeChatTexScreenShotDelegate callback = translator.GetDelegate<SDKManager.WeChatTexScreenShotDelegate>(L, 4);
                     
-                    gen_to_be_invoked.Texture_Screenshot( LeftTop, WigHig, callback );
+                    gen_to_be_invoked.Texture_Screenshot( LeftTop, WidthHeight, callback );
                     
                     
                     

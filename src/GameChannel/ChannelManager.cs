@@ -69,12 +69,12 @@ namespace GameChannel
             channel = CreateChannel(channelName);
         }
 
-        // Puts the channel's logo, Resources/Logo/<channelName>.png, under transorm.
-        public void LoadLogo(Transform transorm)
+        // Puts the channel's logo, Resources/Logo/<channelName>.png, under transform.
+        public void LoadLogo(Transform transform)
         {
             Transform logo = new Transform("Logo");
             logo.texture = Resources.Load("Logo/" + channelName);
-            logo.SetParent(transorm);
+            logo.SetParent(transform);
         }
 
         // The server the build is for: 2 release, 1 test, 0 development.
