@@ -73,7 +73,6 @@ namespace XLua.CSObjectWrap
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
         private static int __CreateInstance(IntPtr L)
         {
-            int result;
             try
             {
                 ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
@@ -82,8 +81,7 @@ namespace XLua.CSObjectWrap
                 // anything else falls through to the error below.
                 if (XLua.LuaDLL.Lua.lua_gettop(L) == 1)
                 {
-                    GameChannel.ChannelManager o = new GameChannel.ChannelManager();
-                    objectTranslator.Push(L, o);
+                    objectTranslator.Push(L, new GameChannel.ChannelManager());
                     return 1;
                 }
             }
@@ -93,8 +91,7 @@ namespace XLua.CSObjectWrap
                 // error whose message carries the exception's full text, stack trace included.
                 return XLua.LuaDLL.Lua.luaL_error(L, "c# exception:" + ex);
             }
-            result = XLua.LuaDLL.Lua.luaL_error(L, "invalid arguments to GameChannel.ChannelManager constructor!");
-            return result;
+            return XLua.LuaDLL.Lua.luaL_error(L, "invalid arguments to GameChannel.ChannelManager constructor!");
         }
 
         [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
@@ -167,8 +164,7 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
-                int serverTypeByDefine = channelManager.GetServerTypeByDefine();
-                XLua.LuaDLL.Lua.xlua_pushinteger(L, serverTypeByDefine);
+                XLua.LuaDLL.Lua.xlua_pushinteger(L, channelManager.GetServerTypeByDefine());
                 // One result, the server type, pushed as a Lua integer.
                 result = 1;
             }
@@ -190,8 +186,7 @@ namespace XLua.CSObjectWrap
                 // The type name is read as text from slot 2 and handed on as is. Whatever
                 // CreateChannel returns is pushed as the single result.
                 string typeName = XLua.LuaDLL.Lua.lua_tostring(L, 2);
-                GameChannel.BaseChannel o = channelManager.CreateChannel(typeName);
-                objectTranslator.Push(L, o);
+                objectTranslator.Push(L, channelManager.CreateChannel(typeName));
                 result = 1;
             }
             catch (Exception ex)
@@ -209,8 +204,7 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
-                string startUpDataUrl = channelManager.getStartUpDataUrl();
-                XLua.LuaDLL.Lua.lua_pushstring(L, startUpDataUrl);
+                XLua.LuaDLL.Lua.lua_pushstring(L, channelManager.getStartUpDataUrl());
                 result = 1;
             }
             catch (Exception ex)
@@ -356,9 +350,9 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
-                // xlua_tointeger yields a 64-bit value and the cast keeps only the low 32 bits, so
-                // lengths above 2147483647 wrap. For example, 3000000000 arrives as -1294967296.
-                int length = (int)XLua.LuaDLL.Lua.xlua_tointeger(L, 2);
+                // xlua_tointeger keeps only the low 32 bits of the Lua integer, so lengths above
+                // 2147483647 wrap. For example, 3000000000 arrives as -1294967296.
+                int length = XLua.LuaDLL.Lua.xlua_tointeger(L, 2);
                 string error = XLua.LuaDLL.Lua.lua_tostring(L, 3);
                 channelManager.DownLoadGameProgress(length, error);
                 result = 0;
@@ -400,8 +394,7 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
-                bool b = channelManager.IsInternalVersion();
-                XLua.LuaDLL.Lua.lua_pushboolean(L, b);
+                XLua.LuaDLL.Lua.lua_pushboolean(L, channelManager.IsInternalVersion());
                 result = 1;
             }
             catch (Exception ex)
@@ -494,8 +487,7 @@ namespace XLua.CSObjectWrap
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
                 string str = XLua.LuaDLL.Lua.lua_tostring(L, 2);
                 // One string result: the encoded form of the text in slot 2.
-                string s = channelManager.UrlEncode(str);
-                XLua.LuaDLL.Lua.lua_pushstring(L, s);
+                XLua.LuaDLL.Lua.lua_pushstring(L, channelManager.UrlEncode(str));
                 result = 1;
             }
             catch (Exception ex)
@@ -553,8 +545,7 @@ namespace XLua.CSObjectWrap
             {
                 ObjectTranslator objectTranslator = ObjectTranslatorPool.Instance.Find(L);
                 GameChannel.ChannelManager channelManager = (GameChannel.ChannelManager)objectTranslator.FastGetCSObj(L, 1);
-                string appID = channelManager.GetAppID();
-                XLua.LuaDLL.Lua.lua_pushstring(L, appID);
+                XLua.LuaDLL.Lua.lua_pushstring(L, channelManager.GetAppID());
                 result = 1;
             }
             catch (Exception ex)
