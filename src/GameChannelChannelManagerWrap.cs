@@ -23,50 +23,50 @@ namespace XLua.CSObjectWrap
             // EndObjectRegister, the method, getter and setter tables sit at -3, -2 and -1 from
             // the stack top, and that index is what each RegisterFunc below picks.
             Utils.BeginObjectRegister(type, L, objectTranslator, 0, 20, 8, 7, -1);
-            Utils.RegisterFunc(L, -3, "Awake", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_Awake));
-            Utils.RegisterFunc(L, -3, "Init", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_Init));
-            Utils.RegisterFunc(L, -3, "LoadLogo", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_LoadLogo));
-            Utils.RegisterFunc(L, -3, "GetServerTypeByDefine", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_GetServerTypeByDefine));
-            Utils.RegisterFunc(L, -3, "CreateChannel", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_CreateChannel));
+            Utils.RegisterFunc(L, -3, "Awake", _m_Awake);
+            Utils.RegisterFunc(L, -3, "Init", _m_Init);
+            Utils.RegisterFunc(L, -3, "LoadLogo", _m_LoadLogo);
+            Utils.RegisterFunc(L, -3, "GetServerTypeByDefine", _m_GetServerTypeByDefine);
+            Utils.RegisterFunc(L, -3, "CreateChannel", _m_CreateChannel);
             // Lua names are case-sensitive and must match these strings exactly, so scripts call
             // getStartUpDataUrl with its lower-case first letter.
-            Utils.RegisterFunc(L, -3, "getStartUpDataUrl", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_getStartUpDataUrl));
-            Utils.RegisterFunc(L, -3, "InitSDK", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_InitSDK));
-            Utils.RegisterFunc(L, -3, "InitSDKComplete", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_InitSDKComplete));
-            Utils.RegisterFunc(L, -3, "StartDownLoadGame", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_StartDownLoadGame));
-            Utils.RegisterFunc(L, -3, "DownLoadGameEnd", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_DownLoadGameEnd));
-            Utils.RegisterFunc(L, -3, "DownLoadGameProgress", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_DownLoadGameProgress));
-            Utils.RegisterFunc(L, -3, "InstallGame", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_InstallGame));
-            Utils.RegisterFunc(L, -3, "IsInternalVersion", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_IsInternalVersion));
-            Utils.RegisterFunc(L, -3, "Login", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_Login));
-            Utils.RegisterFunc(L, -3, "Logout", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_Logout));
-            Utils.RegisterFunc(L, -3, "SDKLoginBack", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_SDKLoginBack));
-            Utils.RegisterFunc(L, -3, "UrlEncode", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_UrlEncode));
-            Utils.RegisterFunc(L, -3, "SDKTDLoginBack", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_SDKTDLoginBack));
-            Utils.RegisterFunc(L, -3, "SDKPay", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_SDKPay));
-            Utils.RegisterFunc(L, -3, "GetAppID", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._m_GetAppID));
+            Utils.RegisterFunc(L, -3, "getStartUpDataUrl", _m_getStartUpDataUrl);
+            Utils.RegisterFunc(L, -3, "InitSDK", _m_InitSDK);
+            Utils.RegisterFunc(L, -3, "InitSDKComplete", _m_InitSDKComplete);
+            Utils.RegisterFunc(L, -3, "StartDownLoadGame", _m_StartDownLoadGame);
+            Utils.RegisterFunc(L, -3, "DownLoadGameEnd", _m_DownLoadGameEnd);
+            Utils.RegisterFunc(L, -3, "DownLoadGameProgress", _m_DownLoadGameProgress);
+            Utils.RegisterFunc(L, -3, "InstallGame", _m_InstallGame);
+            Utils.RegisterFunc(L, -3, "IsInternalVersion", _m_IsInternalVersion);
+            Utils.RegisterFunc(L, -3, "Login", _m_Login);
+            Utils.RegisterFunc(L, -3, "Logout", _m_Logout);
+            Utils.RegisterFunc(L, -3, "SDKLoginBack", _m_SDKLoginBack);
+            Utils.RegisterFunc(L, -3, "UrlEncode", _m_UrlEncode);
+            Utils.RegisterFunc(L, -3, "SDKTDLoginBack", _m_SDKTDLoginBack);
+            Utils.RegisterFunc(L, -3, "SDKPay", _m_SDKPay);
+            Utils.RegisterFunc(L, -3, "GetAppID", _m_GetAppID);
             // channelName has a getter but no matching setter below, so it is read-only from Lua.
-            Utils.RegisterFunc(L, -2, "channelName", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_channelName));
-            Utils.RegisterFunc(L, -2, "noticeVersion", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_noticeVersion));
-            Utils.RegisterFunc(L, -2, "resVersion", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_resVersion));
-            Utils.RegisterFunc(L, -2, "appVersion", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_appVersion));
-            Utils.RegisterFunc(L, -2, "downLoadGameSucceed", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_downLoadGameSucceed));
-            Utils.RegisterFunc(L, -2, "downLoadGameFail", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_downLoadGameFail));
-            Utils.RegisterFunc(L, -2, "downLoadGameProgress", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_downLoadGameProgress));
-            Utils.RegisterFunc(L, -2, "isAuditState", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_isAuditState));
-            Utils.RegisterFunc(L, -1, "noticeVersion", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._s_set_noticeVersion));
-            Utils.RegisterFunc(L, -1, "resVersion", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._s_set_resVersion));
-            Utils.RegisterFunc(L, -1, "appVersion", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._s_set_appVersion));
-            Utils.RegisterFunc(L, -1, "downLoadGameSucceed", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._s_set_downLoadGameSucceed));
-            Utils.RegisterFunc(L, -1, "downLoadGameFail", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._s_set_downLoadGameFail));
-            Utils.RegisterFunc(L, -1, "downLoadGameProgress", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._s_set_downLoadGameProgress));
-            Utils.RegisterFunc(L, -1, "isAuditState", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._s_set_isAuditState));
+            Utils.RegisterFunc(L, -2, "channelName", _g_get_channelName);
+            Utils.RegisterFunc(L, -2, "noticeVersion", _g_get_noticeVersion);
+            Utils.RegisterFunc(L, -2, "resVersion", _g_get_resVersion);
+            Utils.RegisterFunc(L, -2, "appVersion", _g_get_appVersion);
+            Utils.RegisterFunc(L, -2, "downLoadGameSucceed", _g_get_downLoadGameSucceed);
+            Utils.RegisterFunc(L, -2, "downLoadGameFail", _g_get_downLoadGameFail);
+            Utils.RegisterFunc(L, -2, "downLoadGameProgress", _g_get_downLoadGameProgress);
+            Utils.RegisterFunc(L, -2, "isAuditState", _g_get_isAuditState);
+            Utils.RegisterFunc(L, -1, "noticeVersion", _s_set_noticeVersion);
+            Utils.RegisterFunc(L, -1, "resVersion", _s_set_resVersion);
+            Utils.RegisterFunc(L, -1, "appVersion", _s_set_appVersion);
+            Utils.RegisterFunc(L, -1, "downLoadGameSucceed", _s_set_downLoadGameSucceed);
+            Utils.RegisterFunc(L, -1, "downLoadGameFail", _s_set_downLoadGameFail);
+            Utils.RegisterFunc(L, -1, "downLoadGameProgress", _s_set_downLoadGameProgress);
+            Utils.RegisterFunc(L, -1, "isAuditState", _s_set_isAuditState);
             Utils.EndObjectRegister(type, L, objectTranslator, null, null, null, null, null);
             // Class registration must come after EndObjectRegister, because it builds its own
             // tables on the stack. Its counts allow one static getter, "instance", and no static
             // setters, so scripts cannot assign instance.
-            Utils.BeginClassRegister(type, L, new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap.__CreateInstance), 1, 1, 0);
-            Utils.RegisterFunc(L, -2, "instance", new XLua.LuaDLL.lua_CSFunction(GameChannelChannelManagerWrap._g_get_instance));
+            Utils.BeginClassRegister(type, L, __CreateInstance, 1, 1, 0);
+            Utils.RegisterFunc(L, -2, "instance", _g_get_instance);
             Utils.EndClassRegister(type, L, objectTranslator);
         }
 
